@@ -1,0 +1,24 @@
+using System;
+
+namespace SimpleJSON
+{
+    public enum JSONTextMode
+    {
+        Compact,
+        Indent
+    }
+
+    public enum JSONNodeType
+    {
+        /// <summary>
+        /// Numbering starts at 1, so default(JSONNodeType) matches no member.
+        /// </summary>
+        Array = 1,
+        Object = 2,
+        String = 3,
+        Number = 4,
+        NullValue = 5,
+        Boolean = 6,
+        None = 7,
+    }
+}
