@@ -9,7 +9,7 @@ using AOT;
 public class NimbleBridge_NexusPersonaConflictResolver : System.Runtime.InteropServices.SafeHandle
 {
     [DllImport("NimbleCInterface")]
-    static extern void NimbleBridge_NexusPersonaConflictResolver_dispose(NimbleBridge_NexusPersonaConflictResolver wrapper);
+    static extern void NimbleBridge_NexusPersonaConflictResolver_dispose(IntPtr wrapper);
 
     [DllImport("NimbleCInterface")]
     static extern System.IntPtr NimbleBridge_NexusPersonaConflictResolver_getConflictedPersonaIds(NimbleBridge_NexusPersonaConflictResolver wrapper);
@@ -38,9 +38,9 @@ public class NimbleBridge_NexusPersonaConflictResolver : System.Runtime.InteropS
 
     protected override bool ReleaseHandle()
     {
-        // Passing this lets the marshaller hand over the raw handle; returning true reports the
-        // release as done and it is never retried.
-        NimbleBridge_NexusPersonaConflictResolver_dispose(this);
+        // The raw handle is passed, since a SafeHandle can't be marshalled while it is being
+        // released; returning true reports the release as done and it is never retried.
+        NimbleBridge_NexusPersonaConflictResolver_dispose(this.handle);
         return true;
     }
 

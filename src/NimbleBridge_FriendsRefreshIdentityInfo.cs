@@ -77,8 +77,7 @@ public class NimbleBridge_FriendsRefreshIdentityInfo : NimbleBridge_FriendsRefre
 			ptr = Marshal.ReadIntPtr(arrayPtr, index * Marshal.SizeOf(typeof(IntPtr)));
 			index++;
 		}
-		// By this point ptr holds the terminating null entry, not the array that was read.
-		NimbleBridge_FriendsList.DeleteStringArray(ptr);
+		NimbleBridge_FriendsList.DeleteStringArray(arrayPtr);
 		return result.ToArray();
 	}
 }

@@ -76,8 +76,7 @@ public class NimbleBridge_FriendsRefreshImageUrl : NimbleBridge_FriendsRefreshSc
 			ptr = Marshal.ReadIntPtr(arrayPtr, index * Marshal.SizeOf(typeof(IntPtr)));
 			index++;
 		}
-		// ptr is the null terminator here, not the array pointer.
-		NimbleBridge_FriendsList.DeleteStringArray(ptr);
+		NimbleBridge_FriendsList.DeleteStringArray(arrayPtr);
 		return result.ToArray();
 	}
 }

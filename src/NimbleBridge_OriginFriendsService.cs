@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using AOT;
 
 /// <summary>
 /// Instances carry no state; every call goes straight to the native library and reports back

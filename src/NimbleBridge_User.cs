@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 /// </summary>
 public class NimbleBridge_User : SafeHandle {
 	[DllImport("NimbleCInterface", EntryPoint="NimbleBridge_User_dispose")]
-	private static extern void NimbleBridge_User_dispose(NimbleBridge_User wrapper);
+	private static extern void NimbleBridge_User_dispose(IntPtr wrapper);
 	[DllImport("NimbleCInterface", EntryPoint="NimbleBridge_User_getDisplayName")]
 	private static extern string NimbleBridge_User_getDisplayName(NimbleBridge_User wrapper);
 	[DllImport("NimbleCInterface", EntryPoint="NimbleBridge_User_getAuthenticatorId")]
@@ -63,7 +63,7 @@ public class NimbleBridge_User : SafeHandle {
 	/// call does.
 	/// </summary>
 	protected override bool ReleaseHandle() {
-		NimbleBridge_User_dispose(this);
+		NimbleBridge_User_dispose(handle);
         return true;
 	}
 	
