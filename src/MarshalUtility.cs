@@ -72,9 +72,3 @@ public static class MarshalUtility {
 		}
 	}
 }
-
-// Imported by NimbleBridge_NexusPersonaConflictResolver; the marshalling helpers it calls are in
-// MarshalUtility above.
-namespace MarshalTypes
-{
-}

@@ -1,5 +1,4 @@
 using System;
-using MarshalTypes;
 using System.Runtime.InteropServices;
 using AOT;
 
