@@ -36,8 +36,8 @@ internal class NotificationCallbackConverter : NimbleBridge_Callback
 
             // User data is treated as a JSON object: the parsed node is cast to JSONClass before
             // conversion.
-            JSONNode customMessageJSONNode = JSON.Parse(userData);
-            Dictionary<string, object> userDataDictionary = MarshalUtility.ConvertJsonToDictionary((JSONClass)customMessageJSONNode);
+            JSONNode userDataJSONNode = JSON.Parse(userData);
+            Dictionary<string, object> userDataDictionary = MarshalUtility.ConvertJsonToDictionary((JSONClass)userDataJSONNode);
 
             // The listener given at construction is passed back unchanged on every call.
             m_callback(name, userDataDictionary, m_listener);
