@@ -53,7 +53,6 @@ public class NimbleBridge_FacebookConnectorService : NimbleBridge_SocialConnecto
 	
 	public Dictionary<string,string> GetParameters()
 	{
-		var parametersPtr = NimbleBridge_FacebookGetParameters();
-		return MarshalUtility.ConvertPtrToDictionary(parametersPtr);
+		return MarshalUtility.ConvertPtrToDictionary(NimbleBridge_FacebookGetParameters());
 	}
 }

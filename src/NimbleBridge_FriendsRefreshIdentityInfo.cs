@@ -34,7 +34,7 @@ public class NimbleBridge_FriendsRefreshIdentityInfo : NimbleBridge_FriendsRefre
 				ptrs[i] = Marshal.StringToHGlobalAuto(userIds[i]);
 			}
 			ptrs[userIds.Length] = IntPtr.Zero;
-			Marshal.Copy(ptrs, 0, arrayPtr, ptrs . Length);
+			Marshal.Copy(ptrs, 0, arrayPtr, ptrs.Length);
 			// Every string and the array are freed in the finally block once this returns, so
 			// native code must copy what it keeps.
 			SetHandle(NimbleBridge_FriendsRefreshIdentityInfo_FriendsRefreshIdentityInfo(arrayPtr));

@@ -33,7 +33,7 @@ public class NimbleBridge_FriendsRefreshImageUrl : NimbleBridge_FriendsRefreshSc
 				ptrs[i] = Marshal.StringToHGlobalAuto(userIds[i]);
 			}
 			ptrs[userIds.Length] = IntPtr.Zero;
-			Marshal.Copy(ptrs, 0, arrayPtr, ptrs . Length);
+			Marshal.Copy(ptrs, 0, arrayPtr, ptrs.Length);
 			// The strings and array are freed in finally right after this call, so native code
 			// cannot hold on to them.
 			SetHandle(NimbleBridge_FriendsRefreshImageUrl_FriendsRefreshImageUrl(arrayPtr));

@@ -56,7 +56,6 @@ public class NimbleBridge_GameCenterConnectorService : NimbleBridge_SocialConnec
 	
 	public Dictionary<string,string> GetParameters()
 	{
-		var parametersPtr = NimbleBridge_GameCenterGetParameters();
-		return MarshalUtility.ConvertPtrToDictionary(parametersPtr);
+		return MarshalUtility.ConvertPtrToDictionary(NimbleBridge_GameCenterGetParameters());
 	}
 }

@@ -104,8 +104,7 @@ public class NimbleBridge_User : SafeHandle {
 	
 	public Dictionary<string,string> GetExtraInfo()
 	{
-		var dictionaryPtr = NimbleBridge_User_getExtraInfo(this);
-		return MarshalUtility.ConvertPtrToDictionary(dictionaryPtr);
+		return MarshalUtility.ConvertPtrToDictionary(NimbleBridge_User_getExtraInfo(this));
 	}
 	
 	/// <summary>
