@@ -30,21 +30,21 @@ NimbleFriendInvitationCallback PrintInvitation(string title) => (success, error)
 	error.Dispose();
 };
 
-Console.WriteLine("== J1 Facebook sign-in");
+Console.WriteLine("== Facebook sign-in");
 var facebook = NimbleBridge_FacebookConnectorService.GetComponent();
 facebook.Connect("fb-token-123", "example", null);
 Console.WriteLine($"connected: {facebook.GetState()} {Show(facebook.GetParameters())}");
 facebook.Disconnect();
 Console.WriteLine($"after disconnect: {facebook.GetState()} {Show(facebook.GetParameters())}");
 
-Console.WriteLine("== J2 Game Center sign-in");
+Console.WriteLine("== Game Center sign-in");
 var gameCenter = NimbleBridge_GameCenterConnectorService.GetComponent();
 gameCenter.Connect("G:1234", "c2FsdA==", "c2lnbmF0dXJl", "1765700000", "https://gc.example.com/key.cer");
 Console.WriteLine($"connected: {gameCenter.GetState()} {Show(gameCenter.GetParameters())}");
 gameCenter.Disconnect();
 Console.WriteLine($"after disconnect: {gameCenter.GetState()} {Show(gameCenter.GetParameters())}");
 
-Console.WriteLine("== J3 user search and J5 user details");
+Console.WriteLine("== user search and user details");
 var friends = NimbleBridge_OriginFriendsService.GetComponent();
 friends.SearchUserByEmail("ALICE@example.com", (users, error) => PrintUsers("by email ALICE@example.com", users, error));
 helper.Update();
@@ -53,7 +53,7 @@ helper.Update();
 friends.SearchUserByDisplayName("", (users, error) => PrintUsers("by empty name (a harmless mistake)", users, error));
 helper.Update();
 
-Console.WriteLine("== J4 friend invitations");
+Console.WriteLine("== friend invitations");
 friends.SendFriendInvitation("1005", "Fancy a game?", PrintInvitation("send to 1005"));
 helper.Update();
 friends.ListFriendInvitationsSent((users, error) => PrintUsers("sent before", users, error));
@@ -69,13 +69,13 @@ helper.Update();
 friends.ListFriendInvitationsReceived((users, error) => PrintUsers("received after", users, error));
 helper.Update();
 
-Console.WriteLine("== J6 friend refresh scopes");
+Console.WriteLine("== friend refresh scopes");
 using (var identity = new NimbleBridge_FriendsRefreshIdentityInfo(new[] { "1001", "1004" }))
 	Console.WriteLine("identity info targets: " + string.Join(", ", identity.GetTargetedFriendIds()));
 using (var images = new NimbleBridge_FriendsRefreshImageUrl(new[] { "1002" }))
 	Console.WriteLine("image url targets: " + string.Join(", ", images.GetTargetedFriendIds()));
 
-Console.WriteLine("== J7 notifications");
+Console.WriteLine("== notifications");
 string Describe(object value) => value switch
 {
 	null => "null",

@@ -1,8 +1,8 @@
 /* Stand-in for the native SDK library NimbleCInterface, which can't be had outside the game's
  * build: Facebook and Game Center connectors that keep their state here, a friends service that
  * answers from a user directory file (stubs/users.tsv, or the file NIMBLE_USERS_FILE names),
- * its users and errors, and the friends refresh scopes. It keeps to the native contract in
- * shared/DESIGN.md: strings handed out are malloc'd copies, string arrays end in NULL, and
+ * its users and errors, and the friends refresh scopes. It keeps to the native contract of
+ * the managed side: strings handed out are malloc'd copies, string arrays end in NULL, and
  * callbacks run before the call returns. */
 #include <stdio.h>
 #include <stdlib.h>
