@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 /// <summary>
@@ -67,16 +66,6 @@ public class NimbleBridge_FriendsRefreshImageUrl : NimbleBridge_FriendsRefreshSc
 	/// </summary>
 	public string[] GetTargetedFriendIds()
 	{
-		List<string> result = new List<string>();
-		IntPtr arrayPtr = NimbleBridge_FriendsRefreshImageUrl_getTargetedFriendIds(this);
-		IntPtr ptr = Marshal.ReadIntPtr(arrayPtr);
-		int index = 1;
-		while(ptr != IntPtr.Zero){
-			result.Add(Marshal.PtrToStringAuto(ptr));
-			ptr = Marshal.ReadIntPtr(arrayPtr, index * Marshal.SizeOf(typeof(IntPtr)));
-			index++;
-		}
-		NimbleBridge_FriendsList.DeleteStringArray(arrayPtr);
-		return result.ToArray();
+		return MarshalUtility.ConvertPtrToArray(NimbleBridge_FriendsRefreshImageUrl_getTargetedFriendIds(this));
 	}
 }
